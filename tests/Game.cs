@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Each test starts the game afresh from the main menu, with no saved values.
+/// </summary>
+public abstract class Game
+{
+	protected Game()
+	{
+		PlayerPrefs.DeleteAll();
+		Random.InitState(1);
+		Time.timeScale = 1;
+		Start();
+	}
+
+	protected static void Start() => Program.Start();
+	protected static string Run(string line) => Program.Run(line);
+	protected static GameObject Find(string name) => Program.Find(name);
+}
