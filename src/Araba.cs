@@ -113,9 +113,8 @@ public class Araba : MonoBehaviour
     }
 	public int  zamanıgönder()
 	{
-		// The cast happens before the multiply, so whole seconds count: 2.9 s gives 16. This
-		// differs from the display above.
-		return (int)zaman * 8;
+		// The display's own formula: 2.9 s gives 23, as shown in flight.
+		return (int)(zaman * 8);
 	}
 
 	private void OnCollisionEnter2D(Collision2D col) {

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// Each test starts the game afresh from the main menu, with no saved values.
@@ -16,4 +17,5 @@ public abstract class Game
 	protected static void Start() => Program.Start();
 	protected static string Run(string line) => Program.Run(line);
 	protected static GameObject Find(string name) => Program.Find(name);
+	protected static string Label(string name) => Find(name).GetComponent<Text>().text;
 }
