@@ -27,6 +27,10 @@ public class aracsatınalma : MonoBehaviour {
        
 
         PlayerPrefs.SetInt("arac", 1);
+		for(int i = 1; i<mat.Length;i++)
+		{
+			mat[i].color = Color.gray;
+		}
         mat[0].color = Color.green;
 	}
 	// Use this for initialization
