@@ -479,7 +479,11 @@ namespace UnityEngine
 
 		internal static void Wake(GameObject gameObject)
 		{
-			foreach (var behaviour in gameObject.components.OfType<MonoBehaviour>().Where(b => !b.awoken && gameObject.activeInHierarchy).ToList())
+			if (!gameObject.activeInHierarchy)
+			{
+				return;
+			}
+			foreach (var behaviour in gameObject.components.OfType<MonoBehaviour>().Where(b => !b.awoken).ToList())
 			{
 				behaviour.awoken = true;
 				Call(behaviour, "Awake");
