@@ -6,14 +6,12 @@ namespace UnityEngine.SceneManagement
 {
 	public struct Scene
 	{
-		internal Scene(string name, int buildIndex)
+		internal Scene(string name)
 		{
 			this.name = name;
-			this.buildIndex = buildIndex;
 		}
 
 		public string name { get; }
-		public int buildIndex { get; }
 	}
 
 	public static class SceneManager

@@ -555,7 +555,7 @@ namespace UnityEngine
 			{
 				pending = null;
 				objects.Where(go => !go.kept).ToList().ForEach(Remove);
-				active = new SceneManagement.Scene(scenes[index].name, index);
+				active = new SceneManagement.Scene(scenes[index].name);
 				scenes[index].build();
 				objects.ToList().ForEach(Wake);
 			}

@@ -11,10 +11,9 @@ public abstract class Game
 		PlayerPrefs.DeleteAll();
 		Random.InitState(1);
 		Time.timeScale = 1;
-		Start();
+		Program.Start();
 	}
 
-	protected static void Start() => Program.Start();
 	protected static string Run(string line) => Program.Run(line);
 	protected static GameObject Find(string name) => Program.Find(name);
 	protected static string Label(string name) => Find(name).GetComponent<Text>().text;
