@@ -4,6 +4,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Text;
+using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -36,8 +37,8 @@ public static class Program
 	}
 
 	/// <summary>
-	/// Runs one command. tap, key, touch and leave each come in a frame of their own; show returns
-	/// the screen as text.
+	/// Runs one command. tap, key, touch, leave and ad each come in a frame of their own; show
+	/// returns the screen as text.
 	/// </summary>
 	public static string Run(string line)
 	{
@@ -60,6 +61,9 @@ public static class Program
 				break;
 			case "leave":
 				Host.Leave(Find(words[1]), Find(words[2]));
+				break;
+			case "ad":
+				RewardBasedVideoAd.Instance.Close(words[1] == "watch");
 				break;
 			case "wait":
 				for (int i = (int)Math.Round(float.Parse(words[1], CultureInfo.InvariantCulture) / Time.fixedDeltaTime); i > 0; i--)

@@ -71,7 +71,7 @@ public class Araba : MonoBehaviour
         {
 			if (sag) {
 				// In the air, the buttons spin the car instead of pushing it; the spin rate is
-				// capped at 500 degrees per second.
+				// capped at 500 degrees per second either way.
 				rb.AddTorque (rotationSpeed * Time.fixedDeltaTime * 200.0f);
 			} else if (sol) {
 
@@ -92,6 +92,10 @@ public class Araba : MonoBehaviour
             if (rb.angularVelocity > 500)
             {
                 rb.angularVelocity = 500;
+            }
+            if (rb.angularVelocity < -500)
+            {
+                rb.angularVelocity = -500;
             }
 			
 

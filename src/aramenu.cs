@@ -18,8 +18,8 @@ public class aramenu : MonoBehaviour {
 	private int anlıkpara;
 	void Start()
 	{
-		// Reset here because the game-over path leaves timeScale at 0, and a reloaded scene would
-		// otherwise start frozen.
+		// Reset here because game over and the pause menu leave timeScale at 0, and a reloaded
+		// scene would otherwise start frozen.
 		Time.timeScale = 1;
 		// Balance at scene start; the payout below adds to this snapshot, not to a fresh read.
 		anlıkpara = PlayerPrefs.GetInt("para");
@@ -29,6 +29,7 @@ public class aramenu : MonoBehaviour {
         aramenu2.SetActive(true);
 		sag.SetActive(false);
 		sol.SetActive(false);
+		Time.timeScale = 0;
 
 	}
 	public void devamet ()
@@ -36,6 +37,7 @@ public class aramenu : MonoBehaviour {
         aramenu2.SetActive(false);
 		sag.SetActive(true);
 		sol.SetActive(true);
+		Time.timeScale = 1;
 	}
 
 	/// <summary>

@@ -48,6 +48,10 @@ public class net_araba : NetworkBehaviour
             {
                 rb.angularVelocity = 500;
             }
+            if (rb.angularVelocity < -500)
+            {
+                rb.angularVelocity = -500;
+            }
 
 
         }
@@ -70,6 +74,10 @@ public class net_araba : NetworkBehaviour
 
     void OnCollisionEnter2D(Collision2D col)
     {
+        if (!isLocalPlayer)
+        {
+            return;
+        }
         if (col.gameObject.tag == "bosluk")
         {
             FindObjectOfType<aramenu>().OnCollisionEnter2D();

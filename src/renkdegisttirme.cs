@@ -10,29 +10,29 @@ public class renkdegisttirme : MonoBehaviour {
         Color col4 = Color.red;
         Color yesil = Color.green;
         Color siyah = Color.black;
-        // Each check rolls a fresh number, so several colours can apply one after another and the
-        // last matching one wins; sometimes no colour is set.
-        if (Random.Range(0, 7) == 0)
+        // One roll picks the colour; 6 keeps the shape's own.
+        int renk = Random.Range(0, 7);
+        if (renk == 0)
         {
             this.gameObject.GetComponent<Renderer>().material.color = orange;
         }
-        if (Random.Range(0, 7) == 1)
+        if (renk == 1)
         {
             this.gameObject.GetComponent<Renderer>().material.color = col2;
         }
-        if (Random.Range(0, 7) == 2)
+        if (renk == 2)
         {
             this.gameObject.GetComponent<Renderer>().material.color = col3;
         }
-        if (Random.Range(0, 7) == 3)
+        if (renk == 3)
         {
             this.gameObject.GetComponent<Renderer>().material.color = col4;
         }
-        if (Random.Range(0, 7) == 4)
+        if (renk == 4)
         {
             this.gameObject.GetComponent<Renderer>().material.color = yesil;
         }
-        if (Random.Range(0, 7) == 5)
+        if (renk == 5)
         {
             this.gameObject.GetComponent<Renderer>().material.color = siyah;
         }

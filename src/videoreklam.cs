@@ -4,8 +4,17 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 public class videoreklam : MonoBehaviour {
+	void Start()
+	{
+		RewardBasedVideoAd.Instance.OnAdRewarded += ödülver;
+	}
+	void OnDestroy()
+	{
+		RewardBasedVideoAd.Instance.OnAdRewarded -= ödülver;
+	}
 	/// <summary>
-	/// Requests a rewarded video, then waits in a coroutine until it has loaded and shows it.
+	/// Requests a rewarded video, then waits in a coroutine until it has loaded and shows it; a
+	/// press before it has loaded replaces the waiting coroutine, so the video is shown once.
 	/// </summary>
 	public void reklamıac()
 	{
@@ -13,6 +22,7 @@ public class videoreklam : MonoBehaviour {
 
 		AdRequest request = new AdRequest.Builder().Build();
 		rewardBasedVideo.LoadAd(request,"ca-app-pub-0000000000000000/0000000000");
+		StopAllCoroutines();
 		StartCoroutine(reklamıgöster());
 	}
 	IEnumerator reklamıgöster()
@@ -24,8 +34,12 @@ public class videoreklam : MonoBehaviour {
 			yield return null;
 		}
 		RewardBasedVideoAd.Instance.Show();
-		// The 1000 coins are added as soon as Show is called, without waiting for any reward
-		// callback.
+	}
+	/// <summary>
+	/// The 1000 coins come only when the video was watched to its end.
+	/// </summary>
+	void ödülver(object sender, Reward args)
+	{
 		PlayerPrefs.SetInt("para",PlayerPrefs.GetInt("para") + 1000);
 	}
 }

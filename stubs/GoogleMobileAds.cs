@@ -1,13 +1,15 @@
 // Stand-in for the Google Mobile Ads SDK (GoogleMobileAds.Api), an ad service: no ad server is
 // reached. LoadAd loads a blank rewarded video at once; Show plays it, a line on the console, and
-// uses it up.
+// uses it up; the viewer then closes it, and a video watched to its end pays OnAdRewarded first.
 using System;
 
 namespace GoogleMobileAds.Api
 {
 	public class RewardBasedVideoAd
 	{
-		string loaded;
+		string loaded, playing;
+
+		public event EventHandler<Reward> OnAdRewarded;
 
 		RewardBasedVideoAd()
 		{
@@ -28,8 +30,25 @@ namespace GoogleMobileAds.Api
 		public void Show()
 		{
 			Console.WriteLine("video ad " + loaded + " shown");
+			playing = loaded;
 			loaded = null;
 		}
+
+		/// <summary>
+		/// Not the SDK's: the viewer closes the playing video, after its end when watched is true.
+		/// </summary>
+		public void Close(bool watched)
+		{
+			if (playing != null && watched)
+			{
+				OnAdRewarded?.Invoke(this, new Reward());
+			}
+			playing = null;
+		}
+	}
+
+	public class Reward : EventArgs
+	{
 	}
 
 	public class AdRequest

@@ -147,6 +147,11 @@ namespace UnityEngine
 			}
 			return new Coroutine();
 		}
+
+		public void StopAllCoroutines()
+		{
+			Host.coroutines.RemoveAll(c => c.behaviour == this);
+		}
 	}
 
 	public sealed class Coroutine
@@ -563,6 +568,10 @@ namespace UnityEngine
 
 		static void Remove(GameObject gameObject)
 		{
+			foreach (var behaviour in gameObject.components.OfType<MonoBehaviour>().Where(b => b.awoken))
+			{
+				Call(behaviour, "OnDestroy");
+			}
 			objects.Remove(gameObject);
 			contacts.RemoveAll(c => c.a == gameObject || c.b == gameObject);
 			invokes.RemoveAll(i => i.behaviour.gameObject == gameObject);

@@ -118,7 +118,7 @@ public class GameSceneTests : Game
 		Play();
 		Run("touch arac1 zemin");
 		Run("tap arac1 sagbas");
-		Run("wait 3");
+		Run("wait 5");
 		Run("tap arac1 sagcek");
 		var pair = new[] { Find("yuvarlak(Clone)"), Find("yuvarlak(Clone)#2") };
 		var others = new[] { Find("yuvarlak(Clone)#3"), Find("kare(Clone)") };

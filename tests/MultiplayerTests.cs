@@ -29,6 +29,8 @@ public class MultiplayerTests : Game
 		Run("wait 1");
 		Assert.Equal(500, local.angularVelocity);
 		Assert.Equal((0f, 0f, 0f), (other.velocity.x, other.angularVelocity, Find("oyuncu2").transform.position.x));
+		Run("touch oyuncu2 bosluk");
+		Assert.False(Find("oyunbitti").activeSelf);
 		Run("touch oyuncu1 bosluk");
 		Assert.True(Find("oyunbitti").activeSelf);
 	}

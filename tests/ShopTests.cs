@@ -84,13 +84,22 @@ public class ShopTests : Game
 	}
 
 	[Fact]
-	public void RewardedVideoPaysThousandCoins()
+	public void RewardedVideoPaysThousandCoinsOnlyWhenWatchedToItsEnd()
 	{
 		PlayerPrefs.SetInt("para", 5);
 		Enter();
 		Run("tap reklam reklamıac");
+		Run("ad close");
+		Assert.Equal(5, PlayerPrefs.GetInt("para"));
+		Run("tap reklam reklamıac");
+		Run("ad watch");
 		Assert.Equal(1005, PlayerPrefs.GetInt("para"));
 		Run("wait 0.02");
 		Assert.Equal("1005", Label("para"));
+		Run("tap secici geri");
+		Enter();
+		Run("tap reklam reklamıac");
+		Run("ad watch");
+		Assert.Equal(2005, PlayerPrefs.GetInt("para"));
 	}
 }
