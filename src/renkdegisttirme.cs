@@ -4,37 +4,31 @@ public class renkdegisttirme : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        Color orange = Color.magenta;
-        Color col2 = Color.yellow;
-        Color col3 = Color.red;
-        Color col4 = Color.red;
-        Color yesil = Color.green;
-        Color siyah = Color.black;
         // One roll picks the colour; 6 keeps the shape's own.
         int renk = Random.Range(0, 7);
         if (renk == 0)
         {
-            this.gameObject.GetComponent<Renderer>().material.color = orange;
+            this.gameObject.GetComponent<Renderer>().material.color = Color.magenta;
         }
         if (renk == 1)
         {
-            this.gameObject.GetComponent<Renderer>().material.color = col2;
+            this.gameObject.GetComponent<Renderer>().material.color = Color.yellow;
         }
         if (renk == 2)
         {
-            this.gameObject.GetComponent<Renderer>().material.color = col3;
+            this.gameObject.GetComponent<Renderer>().material.color = Color.red;
         }
         if (renk == 3)
         {
-            this.gameObject.GetComponent<Renderer>().material.color = col4;
+            this.gameObject.GetComponent<Renderer>().material.color = Color.red;
         }
         if (renk == 4)
         {
-            this.gameObject.GetComponent<Renderer>().material.color = yesil;
+            this.gameObject.GetComponent<Renderer>().material.color = Color.green;
         }
         if (renk == 5)
         {
-            this.gameObject.GetComponent<Renderer>().material.color = siyah;
+            this.gameObject.GetComponent<Renderer>().material.color = Color.black;
         }
     }
 }
