@@ -124,7 +124,7 @@ public class Araba : MonoBehaviour
 	private void OnCollisionEnter2D(Collision2D col) {
 		if(col.gameObject.tag == "bosluk" )
 		{
-			FindObjectOfType<aramenu>().OnCollisionEnter2D();
+			FindObjectOfType<aramenu>().oyunbitti();
 		}
 		else if(col.gameObject.tag == "kare" || col.gameObject.tag == "yuvarlak")
 		{

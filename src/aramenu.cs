@@ -44,7 +44,7 @@ public class aramenu : MonoBehaviour {
 	/// Called by the car when it touches a "bosluk" object. It disables itself at the end so the
 	/// payout runs only once per run.
 	/// </summary>
-	public void OnCollisionEnter2D() {
+	public void oyunbitti() {
 		öldü = true;
 		yazı1.SetActive(false);
 		yazı2.SetActive(false);

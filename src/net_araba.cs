@@ -80,7 +80,7 @@ public class net_araba : NetworkBehaviour
         }
         if (col.gameObject.tag == "bosluk")
         {
-            FindObjectOfType<aramenu>().OnCollisionEnter2D();
+            FindObjectOfType<aramenu>().oyunbitti();
         }
         else
         {
