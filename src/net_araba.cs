@@ -113,28 +113,4 @@ public class net_araba : NetworkBehaviour
     {
         isGrounded = false;
     }
-
-    void UNetVersion()
-    {
-        
-    }
-    
-
-    /// <summary>
-    /// Reports no changes, so nothing is synced by this method.
-    /// </summary>
-    public override bool OnSerialize(NetworkWriter writer, bool forceAll)
-    {
-        bool dirty = false;
-
-        
-
-        return dirty;
-    }
-
-    public override void OnDeserialize(NetworkReader reader, bool initialState)
-    {
-        
-        
-    }
 }

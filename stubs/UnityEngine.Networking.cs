@@ -11,23 +11,6 @@ namespace UnityEngine.Networking
 		public virtual void OnStartLocalPlayer()
 		{
 		}
-
-		public virtual bool OnSerialize(NetworkWriter writer, bool initialState)
-		{
-			return false;
-		}
-
-		public virtual void OnDeserialize(NetworkReader reader, bool initialState)
-		{
-		}
-	}
-
-	public class NetworkWriter
-	{
-	}
-
-	public class NetworkReader
-	{
 	}
 
 	public class NetworkManager : MonoBehaviour
