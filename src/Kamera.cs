@@ -10,76 +10,76 @@ public class Kamera : MonoBehaviour {
 	{
         // The same 1-based "arac" value the shop writes; unknown values make the camera follow
         // vehicle 1.
-        int a = PlayerPrefs.GetInt("arac");
-        if (a == 1)
+        int arac = PlayerPrefs.GetInt("arac");
+        if (arac == 1)
         {
             arac1.SetActive(true);
         }
-        if (a == 2)
+        if (arac == 2)
         {
             arac2.SetActive(true);
         }
-        if (a == 3)
+        if (arac == 3)
         {
             arac3.SetActive(true);
         }
-        if (a == 4)
+        if (arac == 4)
         {
             arac4.SetActive(true);
         }
-        if (a == 5)
+        if (arac == 5)
         {
             arac5.SetActive(true);
         }
-        if (a == 6)
+        if (arac == 6)
         {
             arac6.SetActive(true);
         }
-        if (a == 7)
+        if (arac == 7)
         {
             arac7.SetActive(true);
         }
-        if (a == 8)
+        if (arac == 8)
         {
             arac8.SetActive(true);
         }
-        if (a == 9)
+        if (arac == 9)
         {
             arac9.SetActive(true);
         }
-        if (a == 10)
+        if (arac == 10)
         {
             arac10.SetActive(true);
         }
-        if (a == 11)
+        if (arac == 11)
         {
             arac11.SetActive(true);
         }
-        if (a == 12)
+        if (arac == 12)
         {
             arac12.SetActive(true);
         }
-        if (a == 13)
+        if (arac == 13)
         {
             arac13.SetActive(true);
         }
-        if (a == 14)
+        if (arac == 14)
         {
             arac14.SetActive(true);
         }
-        if (a == 15)
+        if (arac == 15)
         {
             arac15.SetActive(true);
         }
-        if (a == 16)
+        if (arac == 16)
         {
             arac16.SetActive(true);
         }
-        if (a == 17)
+        if (arac == 17)
         {
             arac17.SetActive(true);
         }
-        switch (a)
+        switch (arac)
         {
             case 1:
                 target = arac1.transform;
